@@ -1,8 +1,8 @@
 namespace UPAN_WIN {
     /// <summary>
     /// Holds the image data for each controller display screen and its button states, one pixel
-    /// array per element. Every field is a static reference that starts out null, so any caller
-    /// must check that the array has been filled before sending or drawing it.
+    /// array per element. The picture data is not held here: every field starts out as one blank
+    /// RGB565 pixel, a placeholder for the real art.
     /// </summary>
     class PicData {
 
@@ -12,90 +12,90 @@ namespace UPAN_WIN {
         /// The base pictures are the full-screen backgrounds; the smaller arrays that follow are
         /// drawn over them to show a button as active, inactive or toggled.
         /// </summary>
-        public static ushort[] MainBase;
-        public static ushort[] SpeedBase;
-        public static ushort[] StartStopRed;
-        public static ushort[] StartStopGreen;
-        public static ushort[] DirectionRight;
-        public static ushort[] DirectionLeft;
-        public static ushort[] SpeedLoopGreen;
-        public static ushort[] SpeedLoopYellow;
-        public static ushort[] SpeedBTGreen;
-        public static ushort[] SpeedBTGray;
-        public static ushort[] SpeedGTSGreen;
-        public static ushort[] SpeedGTSYellow;
+        public static ushort[] MainBase = { 0 };
+        public static ushort[] SpeedBase = { 0 };
+        public static ushort[] StartStopRed = { 0 };
+        public static ushort[] StartStopGreen = { 0 };
+        public static ushort[] DirectionRight = { 0 };
+        public static ushort[] DirectionLeft = { 0 };
+        public static ushort[] SpeedLoopGreen = { 0 };
+        public static ushort[] SpeedLoopYellow = { 0 };
+        public static ushort[] SpeedBTGreen = { 0 };
+        public static ushort[] SpeedBTGray = { 0 };
+        public static ushort[] SpeedGTSGreen = { 0 };
+        public static ushort[] SpeedGTSYellow = { 0 };
         /// <summary>
         /// The name is used exactly as spelled, so any code that reads this array must use the same
         /// spelling.
         /// </summary>
-        public static ushort[] SpeddScaleYellowFull;
-        public static ushort[] NumpadBase;
-        public static ushort[] SpeedClearBlock;        
-        public static ushort[] SettingsMenu;
-        public static ushort[] SettingsGeneralBase;
-        public static ushort[] SettingsGenInputSensorsGray;
-        public static ushort[] SettingsGenInputSensorsGreen;
-        public static ushort[] SettingsGenMotorInversGray;
-        public static ushort[] SettingsGenMotorInversGreen;
-        public static ushort[] SettingsGenRullerInversGray;
-        public static ushort[] SettingsGenRullerInversGreen;
-        public static ushort[] SettingsGenToggleLeft;
-        public static ushort[] SettingsGenToggleRight;
+        public static ushort[] SpeddScaleYellowFull = { 0 };
+        public static ushort[] NumpadBase = { 0 };
+        public static ushort[] SpeedClearBlock = { 0 };
+        public static ushort[] SettingsMenu = { 0 };
+        public static ushort[] SettingsGeneralBase = { 0 };
+        public static ushort[] SettingsGenInputSensorsGray = { 0 };
+        public static ushort[] SettingsGenInputSensorsGreen = { 0 };
+        public static ushort[] SettingsGenMotorInversGray = { 0 };
+        public static ushort[] SettingsGenMotorInversGreen = { 0 };
+        public static ushort[] SettingsGenRullerInversGray = { 0 };
+        public static ushort[] SettingsGenRullerInversGreen = { 0 };
+        public static ushort[] SettingsGenToggleLeft = { 0 };
+        public static ushort[] SettingsGenToggleRight = { 0 };
         /// <summary>
         /// The parking, calibration, autodiscovery, distance, coordinate and saved-value screens
         /// each have one base picture plus overlays for their own buttons.
         /// </summary>
-        public static ushort[] SettingsParkingBasePic;
-        public static ushort[] SettingsParkingToggleLeft;
-        public static ushort[] SettingsParkingToggleRight;
-        public static ushort[] DownloadReboot;
-        public static ushort[] CalibrateBasePic;
-        public static ushort[] CalibrateCalibrGreen;
-        public static ushort[] CalibrateCalibrGray;
-        public static ushort[] CalibrateSaveGreen;
-        public static ushort[] CalibrateSaveGray;
-        public static ushort[] CalibrateProgress;
-        public static ushort[] EndSwitch;
-        public static ushort[] AutodiscoveryBase;
-        public static ushort[] AutodisStartGreen;
-        public static ushort[] AutodisInputGray;
-        public static ushort[] AutodisInputGreen;
-        public static ushort[] AutodisRedStop;
-        public static ushort[] DistanceBase;
-        public static ushort[] DistanceCoordinateCursor;
-        public static ushort[] DistanceDirLeftGray;
-        public static ushort[] DistanceDirRightYellow;
-        public static ushort[] DistanceGoGreen;
-        public static ushort[] DistanceStopRed;
-        public static ushort[] DistanceLoopGreen;
-        public static ushort[] DistanceLoopYellow;
-        public static ushort[] DistanceParkingGray;
-        public static ushort[] DistanceLoopOffLeft;
-        public static ushort[] DistanceLoopOnRight;
-        public static ushort[] DistanceParkingButton;
-        public static ushort[] DistanceZeroPointChevron;
-        public static ushort[] SensorDisableBase;
-        public static ushort[] CoordinateBase;
-        public static ushort[] CoordinateParkingButtonBlue;
-        public static ushort[] CoordinateParkingButtonGray;
-        public static ushort[] CoordinateStartGreen;
-        public static ushort[] CoordinateStopRed;
-        public static ushort[] CoorParkGrayBig;
-        public static ushort[] CoorSetAndGo;
-        public static ushort[] DopMenu1Base;
-        public static ushort[] SavedBase;
-        public static ushort[] SavedEditGreen;
-        public static ushort[] SavedEditYellow;
-        public static ushort[] SavedGreenStub;
-        public static ushort[] SavedRunGreen;
-        public static ushort[] SavedRunYellow;
-        public static ushort[] SavedStopClear;
-        public static ushort[] SavedStopRed;
-        public static ushort[] SavedYellowStub;
-        public static ushort[] AcdecSettingsBase;
-        public static ushort[] AcdecYellowButton;
-        public static ushort[] AcdecGreenButton;
-        public static ushort[] SavedValuesRunEdit;
+        public static ushort[] SettingsParkingBasePic = { 0 };
+        public static ushort[] SettingsParkingToggleLeft = { 0 };
+        public static ushort[] SettingsParkingToggleRight = { 0 };
+        public static ushort[] DownloadReboot = { 0 };
+        public static ushort[] CalibrateBasePic = { 0 };
+        public static ushort[] CalibrateCalibrGreen = { 0 };
+        public static ushort[] CalibrateCalibrGray = { 0 };
+        public static ushort[] CalibrateSaveGreen = { 0 };
+        public static ushort[] CalibrateSaveGray = { 0 };
+        public static ushort[] CalibrateProgress = { 0 };
+        public static ushort[] EndSwitch = { 0 };
+        public static ushort[] AutodiscoveryBase = { 0 };
+        public static ushort[] AutodisStartGreen = { 0 };
+        public static ushort[] AutodisInputGray = { 0 };
+        public static ushort[] AutodisInputGreen = { 0 };
+        public static ushort[] AutodisRedStop = { 0 };
+        public static ushort[] DistanceBase = { 0 };
+        public static ushort[] DistanceCoordinateCursor = { 0 };
+        public static ushort[] DistanceDirLeftGray = { 0 };
+        public static ushort[] DistanceDirRightYellow = { 0 };
+        public static ushort[] DistanceGoGreen = { 0 };
+        public static ushort[] DistanceStopRed = { 0 };
+        public static ushort[] DistanceLoopGreen = { 0 };
+        public static ushort[] DistanceLoopYellow = { 0 };
+        public static ushort[] DistanceParkingGray = { 0 };
+        public static ushort[] DistanceLoopOffLeft = { 0 };
+        public static ushort[] DistanceLoopOnRight = { 0 };
+        public static ushort[] DistanceParkingButton = { 0 };
+        public static ushort[] DistanceZeroPointChevron = { 0 };
+        public static ushort[] SensorDisableBase = { 0 };
+        public static ushort[] CoordinateBase = { 0 };
+        public static ushort[] CoordinateParkingButtonBlue = { 0 };
+        public static ushort[] CoordinateParkingButtonGray = { 0 };
+        public static ushort[] CoordinateStartGreen = { 0 };
+        public static ushort[] CoordinateStopRed = { 0 };
+        public static ushort[] CoorParkGrayBig = { 0 };
+        public static ushort[] CoorSetAndGo = { 0 };
+        public static ushort[] DopMenu1Base = { 0 };
+        public static ushort[] SavedBase = { 0 };
+        public static ushort[] SavedEditGreen = { 0 };
+        public static ushort[] SavedEditYellow = { 0 };
+        public static ushort[] SavedGreenStub = { 0 };
+        public static ushort[] SavedRunGreen = { 0 };
+        public static ushort[] SavedRunYellow = { 0 };
+        public static ushort[] SavedStopClear = { 0 };
+        public static ushort[] SavedStopRed = { 0 };
+        public static ushort[] SavedYellowStub = { 0 };
+        public static ushort[] AcdecSettingsBase = { 0 };
+        public static ushort[] AcdecYellowButton = { 0 };
+        public static ushort[] AcdecGreenButton = { 0 };
+        public static ushort[] SavedValuesRunEdit = { 0 };
 
     }
 

@@ -2,6 +2,9 @@ using System;
 
 namespace UPAN_WIN
 {
+    // The senders import this name with "using static"; the structures below stand beside it.
+    internal static class APP_STRUCTURES { }
+
     #region Структура команды
     /// <summary>
     /// Three bytes in field order with no padding, so it marshals to 3 bytes.
