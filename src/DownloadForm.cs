@@ -276,6 +276,7 @@ namespace UPAN_WIN
             if (answ == "")
             {
                 label2.Text = "The device is not responding. Please load the Module1 and restart the device.";
+                label2.Visible = true;
             }
             else
             {
