@@ -501,9 +501,10 @@ namespace UPAN_WIN
         }
         private void btStopDownload_Click(object sender, EventArgs e)
         {
-            // Stop only flags wob, the ImageDataSender2 path, which is set only when the picture
-            // data could not be prepared.
-            wob.StopDownload = true;
+            // Stop flags the sender that is transferring: wob3, or wob on the ImageDataSender2 path
+            // for the pictures, which is set only when the picture data could not be prepared.
+            if (wob != null) wob.StopDownload = true;
+            if (wob3 != null) wob3.StopDownload = true;
             gpbLoadingBox.Visible = false;
             btStopDownload.Enabled = false;
             btStartDownload.Enabled = true;
