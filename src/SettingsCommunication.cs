@@ -58,6 +58,7 @@ namespace UPAN_WIN
             MainSettings.block_type = 0x02;
             CurrentStatesValues = new CurrentStates();
             isAccessibleSerial = true;
+            ErrLog = new List<string>();
 
         }
 
@@ -135,8 +136,6 @@ namespace UPAN_WIN
                 }
                 catch (Exception ex)
                 {
-                    // ErrLog is never created in this class; if it is still null, this line throws
-                    // out of the catch block.
                     ErrLog.Add(ex.Message);
                     isAccessibleSerial = true;
                 }
