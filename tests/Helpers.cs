@@ -22,16 +22,6 @@ namespace UPAN_WIN.Tests
             return (T)owner.GetType().GetField(name, Members).GetValue(owner);
         }
 
-        public static void SetField(object owner, string name, object value)
-        {
-            owner.GetType().GetField(name, Members).SetValue(owner, value);
-        }
-
-        public static object Call(object owner, string name, params object[] arguments)
-        {
-            return owner.GetType().GetMethod(name, Members).Invoke(owner, arguments);
-        }
-
         // Calls a handler of the (object, EventArgs) or (object, MouseEventArgs) kind as a click does.
         public static void Click(object form, string handler, object sender = null)
         {
