@@ -133,6 +133,7 @@ namespace UPAN_WIN.Tests
             socat.Kill();
             socat.WaitForExit();
             File.Delete(link);
+            Directory.Delete(Folder, true);
         }
     }
 
