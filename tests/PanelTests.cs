@@ -160,7 +160,7 @@ namespace UPAN_WIN.Tests
 
                 float coordinate = float.Parse(form.blbCoordinate.Text, CultureInfo.InvariantCulture);
                 Assert.True(coordinate < 0); // moving left at 100 per second
-                Assert.Equal(coordinate * 50, float.Parse(form.blbStepsCount.Text, CultureInfo.InvariantCulture), 0);
+                Assert.Equal(coordinate * 50.0, double.Parse(form.blbStepsCount.Text, CultureInfo.InvariantCulture), 0.5); // both shown to 0.01
                 Assert.Equal("5000.00", form.blbFrequency.Text);
                 Assert.Equal(100, Field<int[]>(form, "speedValues")[59]);
                 Assert.Equal((int)((int)coordinate * Field<Panel>(form, "panel3").Width / 2000.0), Field<PictureBox>(form, "picCoordinate").Left);
