@@ -254,7 +254,7 @@ namespace UPAN_WIN
                 moduleFilePath = Path.Combine(Directory.GetCurrentDirectory() + "\\bin", moduleFileName);
                 if (!File.Exists(moduleFilePath))
                 {
-                    label2.Text = label2.Text + $"\r\nFile {moduleFileName} not found.";
+                    label2.Text = (found_count == 2 ? "" : label2.Text + "\r\n") + $"File {moduleFileName} not found.";
                     label2.Visible = true;
                     found_count--;
                 }

@@ -26,9 +26,9 @@ namespace UPAN_WIN.Tests
 
                 Assert.Equal(new[] { "1.2.3", "4.5.6" }, versions.Items.Cast<string>().OrderBy(version => version));
 
+                Assert.StartsWith("No COM port detected!", message.Text);
                 versions.SelectedItem = "4.5.6";
-                Assert.Contains("File UPAN_412_v4.5.6_module2.bin not found.", message.Text);
-                Assert.Contains("Select a different version", message.Text);
+                Assert.Equal("File UPAN_412_v4.5.6_module2.bin not found.\r\nSelect a different version or copy the required binary file to the ./bin directory.", message.Text);
                 Assert.True(message.Visible);
                 Assert.False(start.Enabled);
 
@@ -70,7 +70,7 @@ namespace UPAN_WIN.Tests
                 using (DownloadForm form = StartDownload())
                 {
                     Label progress = Field<Label>(form, "lbDownloadMessages");
-                    Assert.True(Pump(form, () => progress.Text == "Data writing is complete successfully.", 30000));
+                    Assert.True(Pump(() => progress.Text == "Data writing is complete successfully.", 30000));
                     Assert.Equal("Device restart required!", Field<Label>(form, "label2").Text);
 
                     Assert.Equal(module2, device.Written(0));
@@ -98,12 +98,12 @@ namespace UPAN_WIN.Tests
                 using (DownloadForm form = StartDownload())
                 {
                     Func<int> received = () => device.Commands.Where(line => line.StartsWith("data ")).Select(line => int.Parse(line.Substring(5))).LastOrDefault();
-                    Assert.True(Pump(form, () => received() >= 1200));
+                    Assert.True(Pump(() => received() >= 1200));
 
                     Click(form, "btStopDownload_Click");
                     Thread.Sleep(300);
                     int before = received();
-                    Pump(form, () => false, 2000);
+                    Pump(() => false, 2000);
 
                     Assert.Equal(before, received());
                     Assert.True(before < 6000);
