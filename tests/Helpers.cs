@@ -31,15 +31,15 @@ namespace UPAN_WIN.Tests
             method.Invoke(form, new[] { sender ?? new object(), arguments });
         }
 
-        // Raises DataReceived for root's ports (as the launcher does) and runs the form's events
+        // Raises DataReceived for the open ports (as the launcher does) and runs the forms' events
         // until the condition holds.
-        public static bool Pump(object root, Func<bool> until, int milliseconds = 10000)
+        public static bool Pump(Func<bool> until, int milliseconds = 10000)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!until())
             {
                 if (watch.ElapsedMilliseconds > milliseconds) return false;
-                DataReceivedPump.Raise(root);
+                DataReceivedPump.Raise();
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
@@ -105,6 +105,7 @@ namespace UPAN_WIN.Tests
         public Line(string link, string version = "1.0.0", bool display = false, byte[] settings = null)
         {
             this.link = link;
+            DataReceivedPump.Raise(); // its first call patches SerialPort.Open, before a port can open here
             if (settings != null) File.WriteAllBytes(Path.Combine(Folder, "E45000.bin"), settings);
             string device = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Device.exe");
             string arguments = display ? "--display " + Path.Combine(Folder, "display.txt") : Folder + " " + version;

@@ -34,7 +34,7 @@ namespace UPAN_WIN.Tests
                     {
                         Click(form, "btSend_Click");
                         Assert.Equal("Данные отправлены: 31-32-00-33\r\n", log.Text);
-                        Assert.True(Pump(form, () => board.Text("display.txt") == "12 3", 3000));
+                        Assert.True(Pump(() => board.Text("display.txt") == "12 3", 3000));
                     }
 
                     Click(form, "button1_Click");

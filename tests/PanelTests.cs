@@ -35,7 +35,7 @@ namespace UPAN_WIN.Tests
         {
             StartForm form = new StartForm();
             form.Show();
-            Assert.True(Pump(form, () => form.MainWob.isAccessibleSerial && Field<Label>(form, "lbStepsPerUnit").Text == "50"));
+            Assert.True(Pump(() => form.MainWob.isAccessibleSerial && Field<Label>(form, "lbStepsPerUnit").Text == "50"));
             return form;
         }
 
@@ -84,7 +84,7 @@ namespace UPAN_WIN.Tests
                 // the settings screens read the settings again on press and show the switches
                 Press(form, "clickPicSettings", "clickPicSettings_MouseUp");
                 Press(form, "clickPicGeneral", "clickPicGeneral_MouseDown");
-                Assert.True(Pump(form, () => form.MainWob.isAccessibleSerial && device.Commands.Count(code => code == "B") == 2));
+                Assert.True(Pump(() => form.MainWob.isAccessibleSerial && device.Commands.Count(code => code == "B") == 2));
                 Press(form, "clickPicGeneral", "clickPicGeneral_MouseUp");
                 Assert.Equal(new[] { true, false, true, true }, new[] { "picInputSensorsGreen", "picMotorInversGreen", "picRulerInversGreen", "picToggleLeft" }.Select(picture => Field<PictureBox>(form, picture).Visible));
             }
@@ -98,7 +98,7 @@ namespace UPAN_WIN.Tests
             {
                 Control.ControlCollection speedPage = Field<TabControl>(form, "tabControl1").TabPages["tbpSpeed"].Controls;
                 PictureBox stop = Field<PictureBox>(form, "picSpeedStop");
-                Func<int, string, bool> state = (index, value) => Pump(form, () => Fields(device, "states.txt").ElementAtOrDefault(index) == value, 3000);
+                Func<int, string, bool> state = (index, value) => Pump(() => Fields(device, "states.txt").ElementAtOrDefault(index) == value, 3000);
                 Press(form, "clickPicSpeed", "clickPicSpeed_MouseUp");
 
                 Press(form, "clickPicSpeedStart", "clickPicSpeedStart_MouseUp");
@@ -156,7 +156,7 @@ namespace UPAN_WIN.Tests
             {
                 Press(form, "clickPicSpeed", "clickPicSpeed_MouseUp");
                 Press(form, "clickPicSpeedStart", "clickPicSpeedStart_MouseUp");
-                Assert.True(Pump(form, () => form.blbCurrentSpeed.Text == "100.00"));
+                Assert.True(Pump(() => form.blbCurrentSpeed.Text == "100.00"));
 
                 float coordinate = float.Parse(form.blbCoordinate.Text, CultureInfo.InvariantCulture);
                 Assert.True(coordinate < 0); // moving left at 100 per second
@@ -195,7 +195,7 @@ namespace UPAN_WIN.Tests
                 key("NumOK");
                 Assert.Equal("12.7", maxSpeed.Text);
                 Press(form, "clickPicSettingsBack", "clickPicSettingsBack_MouseUp");
-                Assert.True(Pump(form, () => Fields(device, "settings.txt").ElementAtOrDefault(7) == "12.7", 3000));
+                Assert.True(Pump(() => Fields(device, "settings.txt").ElementAtOrDefault(7) == "12.7", 3000));
 
                 // the target speed on the speed screen is sent on OK
                 Press(form, "clickPicSpeedBack", "clickPicSpeedBack_MouseUp");
@@ -203,7 +203,7 @@ namespace UPAN_WIN.Tests
                 Click(form, "lbSpeedZadano_MouseUp", Field<Label>(form, "lbSpeedZadano"));
                 foreach (string name in new[] { "AC", "Num2", "Num5", "Num0", "NumOK" }) key(name);
                 Assert.Equal("tbpSpeed", tabs.SelectedTab.Name);
-                Assert.True(Pump(form, () => Fields(device, "settings.txt").ElementAtOrDefault(8) == "250", 3000));
+                Assert.True(Pump(() => Fields(device, "settings.txt").ElementAtOrDefault(8) == "250", 3000));
             }
         }
 
@@ -214,10 +214,10 @@ namespace UPAN_WIN.Tests
             using (StartForm form = Panel())
             {
                 Click(form, "btTestDST_Click");
-                Assert.True(Pump(form, () => device.Text("settings.txt").StartsWith(string.Join("|", Enumerable.Range(1, 25))), 3000));
+                Assert.True(Pump(() => device.Text("settings.txt").StartsWith(string.Join("|", Enumerable.Range(1, 25))), 3000));
 
                 foreach (string button in new[] { "button2_Click", "button6_Click", "button8_Click", "button9_Click", "button4_Click" }) Click(form, button);
-                Assert.True(Pump(form, () => form.MainWob.isAccessibleSerial && device.Commands.Length == 7));
+                Assert.True(Pump(() => form.MainWob.isAccessibleSerial && device.Commands.Length == 7));
                 Assert.Equal(new[] { "B", "8", "D", "D", "P", "A", "B" }, device.Commands);
                 Assert.Equal(device.Text("settings.txt"), device.Text("defaults.txt"));
 
@@ -244,14 +244,13 @@ namespace UPAN_WIN.Tests
                 Environment.CurrentDirectory = folder;
                 try
                 {
-                    ImageDataSender sender = new ImageDataSender(Program.StmComPort, 115200, form);
-                    ImageArrayCollector pictures = new ImageArrayCollector();
-                    pictures.CreateTotalImageList();
-                    sender.InitSendingSeq2(pictures.image_list);
+                    Click(form, "button7_Click");
 
                     Assert.Equal("tbpLoadingMessage", Field<TabControl>(form, "tabControl1").SelectedTab.Name);
-                    Assert.True(Pump(sender, () => Field<PictureBox>(form, "picLoadBack").Visible));
+                    Assert.True(Pump(() => Field<PictureBox>(form, "picLoadBack").Visible));
                     Assert.Equal("Data writing is complete successfully.", Field<Label>(form, "lbLoadMessage").Text);
+                    ImageArrayCollector pictures = new ImageArrayCollector();
+                    pictures.CreateTotalImageList();
                     Assert.Equal(BinareData.UshortArrayToByteArray(pictures.image_list), device.Written(0));
                 }
                 finally

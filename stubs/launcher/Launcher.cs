@@ -1,8 +1,10 @@
 // Stand-in for the thread of a .NET Framework serial port that raises SerialPort.DataReceived
 // while bytes wait: Mono declares the event but never raises it. Launcher.exe runs UPAN_WIN.exe's
 // entry point, which the build copies beside it, with a background thread that raises the event
-// for every open port held by an open form. Mono takes Application.StartupPath from this exe, so
-// the program finds ./bin here, and Program.RestartApplication starts this launcher again.
+// for every port that is open with bytes waiting, whoever holds it: a postfix on SerialPort.Open
+// (Lib.Harmony) keeps each port as it opens, as .NET Framework starts a thread for each one. Mono
+// takes Application.StartupPath from this exe, so the program finds ./bin here, and
+// Program.RestartApplication starts this launcher again.
 //   mono Launcher.exe [UPAN_WIN.exe's arguments]
 using System;
 using System.Collections.Generic;
@@ -10,7 +12,7 @@ using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
-using System.Windows.Forms;
+using HarmonyLib;
 
 namespace UPAN_WIN.Stubs
 {
@@ -19,47 +21,43 @@ namespace UPAN_WIN.Stubs
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         private static readonly MethodInfo onDataReceived = typeof(SerialPort).GetMethod("OnDataReceived", Members, null, new[] { typeof(SerialDataReceivedEventArgs) }, null);
         private static readonly ConstructorInfo eventArguments = typeof(SerialDataReceivedEventArgs).GetConstructor(Members, null, new[] { typeof(SerialData) }, null);
+        private static readonly List<SerialPort> opened = new List<SerialPort>();
+
+        static DataReceivedPump()
+        {
+            new Harmony("UPAN_WIN.Stubs.DataReceivedPump").Patch(AccessTools.Method(typeof(SerialPort), "Open"), postfix: new HarmonyMethod(typeof(DataReceivedPump), nameof(Opened)));
+        }
 
         [STAThread]
         static void Main(string[] args)
-        {
-            Start(() => Application.OpenForms.Cast<Form>().ToList());
-            typeof(DownloadForm).Assembly.EntryPoint.Invoke(null, new object[] { args });
-        }
-
-        public static void Start(Func<IEnumerable<object>> roots)
         {
             new Thread(() =>
             {
                 while (true)
                 {
-                    IEnumerable<object> current;
-                    try { current = roots(); }
-                    catch (InvalidOperationException) { current = new object[0]; } // the list changed while read
-                    foreach (object root in current) Raise(root);
+                    Raise();
                     Thread.Sleep(10);
                 }
             }) { IsBackground = true }.Start();
+            typeof(DownloadForm).Assembly.EntryPoint.Invoke(null, new object[] { args });
         }
 
-        // Raises DataReceived once on each open port with bytes waiting that root is, holds in a
-        // field, or holds through an object of its own assembly; returns how many were raised.
-        public static int Raise(object root)
+        private static void Opened(SerialPort __instance)
         {
-            IEnumerable<object> held = Held(root).ToList();
-            IEnumerable<object> ports = held.Concat(held.Where(value => value.GetType().Assembly == root.GetType().Assembly).SelectMany(Held)).Concat(new[] { root });
-            int raised = 0;
-            foreach (SerialPort port in ports.OfType<SerialPort>().Distinct().Where(Waiting).ToList())
+            lock (opened) opened.Add(__instance);
+        }
+
+        // Raises DataReceived once on each kept port with bytes waiting and forgets the closed ones.
+        public static void Raise()
+        {
+            List<SerialPort> ports;
+            lock (opened)
             {
-                onDataReceived.Invoke(port, new[] { eventArguments.Invoke(new object[] { SerialData.Chars }) });
-                raised++;
+                opened.RemoveAll(port => !port.IsOpen);
+                ports = opened.Distinct().ToList();
             }
-            return raised;
-        }
-
-        private static IEnumerable<object> Held(object owner)
-        {
-            return owner.GetType().GetFields(Members).Select(field => field.GetValue(owner)).Where(value => value != null);
+            foreach (SerialPort port in ports.Where(Waiting))
+                onDataReceived.Invoke(port, new[] { eventArguments.Invoke(new object[] { SerialData.Chars }) });
         }
 
         private static bool Waiting(SerialPort port)
