@@ -47,6 +47,7 @@ namespace UPAN_WIN.Tests
             finally
             {
                 Environment.CurrentDirectory = previous;
+                Directory.Delete(folder, true);
             }
         }
 
