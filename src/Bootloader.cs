@@ -18,13 +18,12 @@ namespace UPAN_WIN
             AllBootloadSectorsSize = all_bootload_sectors_size;
             binData = new BinareData();
         }
-        //метод сбора загрузчика для модуля 1
-        public void CreateBootloadModule(string module1_version)
+        //метод сбора загрузчика для модуля 1; false, если файлы не прочитаны
+        public bool CreateBootloadModule(string module1_version)
         {
             string targetFileName = Program.GetModule1Name(module1_version);
-            // The return value is not checked; after a failed read ProgramCode or BootloadCode may
-            // be null and the copies below throw.
-            binData.PrepareBinareData(targetFileName, true);
+            if (!binData.PrepareBinareData(targetFileName, true))
+                return false;
 
             //создание и заполенение буфера в котором кроме кода программы , еще и работа загрузчика
             //бинарники для загрузчика и самой программы  прочитанны и находяться в BinareData
@@ -43,6 +42,7 @@ namespace UPAN_WIN
             Array.Copy(binData.BootloadCode, 0, bootloadOutCode, 0, binData.BootloadCode.Length);
             //копируем в конец буфера после главной зоны всех загрузчиков бинарник программы микроконтроллера
             Array.Copy(binData.ProgramCode, 0, bootloadOutCode, AllBootloadSectorsSize, binData.ProgramCode.Length);
+            return true;
         }
     }
 }

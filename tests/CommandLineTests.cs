@@ -38,6 +38,9 @@ namespace UPAN_WIN.Tests
 
             byte[] expected = loader.Concat(Enumerable.Repeat((byte)0xFF, 4096 - loader.Length)).Concat(module1).ToArray();
             Assert.Equal(expected, File.ReadAllBytes(Path.Combine(exeFolder, "Output", "UPAN_412_BOOTMODULE_v2.1.0.bin")));
+
+            using (new ProgramFolder()) // nothing to read: reported, not thrown
+                Assert.False(new Bootloader(4096).CreateBootloadModule("2.1.0"));
         }
 
         [Fact]
