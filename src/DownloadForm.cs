@@ -107,8 +107,9 @@ namespace UPAN_WIN
 
             bool ret = false;
             string directoryPath = "./bin"; // Set the directory path
-            // "./bin" is relative to the working directory. Directory.GetFiles throws if the
-            // folder does not exist.
+            // "./bin" is relative to the working directory. Without that folder there are no
+            // versions.
+            if (!Directory.Exists(directoryPath)) return ret;
             string[] fileNames = Directory.GetFiles(directoryPath, "*.bin");
 
             versionList.Clear();
@@ -318,6 +319,9 @@ namespace UPAN_WIN
                 ImageArrayCollector send_img = new ImageArrayCollector();
                 // An empty port box keeps the previous Program.StmComPort.
                 if (cmbComPortList.Text != "") Program.StmComPort = cmbComPortList.Text.Trim();
+                // The senders of a stopped download let go of the port first.
+                if (wob != null) wob.DeleteDelegateChain();
+                if (wob3 != null) wob3.DeleteDelegateChain();
                 wob3 = new ImageDataSender3(Program.StmComPort, 115200, this);
                 wob3.CreateDelegateChain();
                 // binData is rebuilt on every start so that arrays from an earlier run or version
@@ -505,6 +509,7 @@ namespace UPAN_WIN
             // for the pictures, which is set only when the picture data could not be prepared.
             if (wob != null) wob.StopDownload = true;
             if (wob3 != null) wob3.StopDownload = true;
+            next_operation = 0; // the next Start begins again with the pictures
             gpbLoadingBox.Visible = false;
             btStopDownload.Enabled = false;
             btStartDownload.Enabled = true;

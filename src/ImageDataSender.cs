@@ -88,10 +88,9 @@ namespace UPAN_WIN
 
 
             parent_form.ShowLoadPage("Step 1: Preparing the Write Area...");
-            // Uses integer division, so a partial last block is not counted. For example, 1500
-            // elements is 3000 bytes, and 3000 / 1200 gives a maximum of 2, although 3 blocks are
-            // sent.
-            parent_form.SetNewProgressBarMaximum(imageData.Length * 2 / BlockSize);
+            // Rounded up, so a partial last block counts. For example, 1500 elements is 3000
+            // bytes, a maximum of 3 for the 3 blocks sent.
+            parent_form.SetNewProgressBarMaximum((imageData.Length * 2 + BlockSize - 1) / BlockSize);
             parent_form.ProgressStepValue = 1;
 
             CmdData cmd = new CmdData();
@@ -156,9 +155,9 @@ namespace UPAN_WIN
             {
 
                 // Reads only the bytes present when the event fires. A reply split across two
-                // events, or one shorter than 3 bytes, would not match, and a buffer under 3 bytes
-                // throws an exception at the index below.
+                // events is read when its third byte has arrived.
                 int bytesToRead = portRXCurrentStates.BytesToRead;
+                if (bytesToRead < 3) return;
                 byte[] responseBuffer = new byte[bytesToRead];
                 portRXCurrentStates.Read(responseBuffer, 0, bytesToRead);
 
@@ -231,6 +230,7 @@ namespace UPAN_WIN
 
             Thread.Sleep(100);
 
+            this.ImageData.TotalWaitDataSize = imageData.Length * 2;
             byte[] tmp = StructToBytes(this.ImageData);
 
 
@@ -345,8 +345,7 @@ namespace UPAN_WIN
 
             bool result = false;
 
-            // StructToBytes is given a ushort array here, not a struct.
-            byte[] tmp = StructToBytes(block);
+            byte[] tmp = UshortArrayToByteArray(block);
 
             using (SerialPort serial_port = new SerialPort(com_port, data_speed))
             {
@@ -419,15 +418,15 @@ namespace UPAN_WIN
             {
                 int totalElements = _imageData.Length;
                 
-                // When the data is shorter than one block, the whole array is yielded here first
-                // and then yielded again by the loop below. For example, 100 elements gives two
-                // 100-element blocks.
+                // When the data is shorter than one block, the whole array is the only block. For
+                // example, 100 elements gives one 100-element block.
                 if ((totalElements - i) < ElementsPerBlock)
                 {
                     int blockSize1 = totalElements - i;
                     ushort[] block1 = new ushort[blockSize1];
                     Array.Copy(_imageData, i, block1, 0, blockSize1);
                     yield return block1;
+                    yield break;
                 }
                 
                 // Resets the shared counter before the main loop. Any other enumerator of the same

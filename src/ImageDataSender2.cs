@@ -72,13 +72,15 @@ namespace UPAN_WIN
         }
 
         /// <summary>
-        /// This overload leaves com_port and data_speed unset. SendCmdStruct and SendDataBlock
-        /// build a port from them, so they are usable only after the other constructor.
+        /// This overload takes com_port and data_speed from the given port, from which SendCmdStruct
+        /// and SendDataBlock build their own.
         /// </summary>
         public ImageDataSender2(SerialPort iComPort, DownloadForm iParentForm)
         {
             this.parent_form = iParentForm;
             this.downloadSerialPort = iComPort;
+            this.com_port = iComPort.PortName;
+            this.data_speed = iComPort.BaudRate;
             this.isAccessibleSerial = true;
 
             this.ImageData = new ImageWriteData();
@@ -109,7 +111,7 @@ namespace UPAN_WIN
         }
 
         /// <summary>
-        /// Detaches the handler but leaves the port open.
+        /// Detaches the handler and closes the port.
         /// </summary>
         public void DeleteDelegateChain()
         {
@@ -117,6 +119,7 @@ namespace UPAN_WIN
             {
                 this.downloadSerialPort.DataReceived -= this.dataRecievedHandler;
                 this.dataRecievedHandler = null;
+                this.downloadSerialPort.Close();
             }
             catch (Exception)
             {
@@ -160,9 +163,9 @@ namespace UPAN_WIN
 
             if (onRefreshVisualData != null)
             {
-                // Integer division drops a partial last block. For example, 1500 elements gives
-                // 3000 / 1200 = 2 reported blocks.
-                int blockCounts = imageData.Length * 2 / 1200;
+                // Rounded up, so a partial last block counts. For example, 1500 elements gives
+                // 3000 bytes, 3 reported blocks.
+                int blockCounts = (imageData.Length * 2 + 1199) / 1200;
                 this.onRefreshVisualData(1, blockCounts, imageData.Length * 2);
             }
 
@@ -224,6 +227,7 @@ namespace UPAN_WIN
             {
 
                 int bytesToRead = this.downloadSerialPort.BytesToRead;
+                if (bytesToRead < 3) return; // the rest of the reply is still on its way
                 byte[] responseBuffer = new byte[bytesToRead];
 
                 this.downloadSerialPort.Read(responseBuffer, 0, bytesToRead);
@@ -336,7 +340,7 @@ namespace UPAN_WIN
 
             bool result = false;
 
-            byte[] tmp = StructToBytes(block);
+            byte[] tmp = UshortArrayToByteArray(block);
 
             using (SerialPort serial_port = new SerialPort(com_port, data_speed))
             {
@@ -380,7 +384,7 @@ namespace UPAN_WIN
 
         /// <summary>
         /// Same splitting as the ushort iterator: up to 600 elements per block, with a data array
-        /// shorter than one block yielded twice.
+        /// shorter than one block yielded once.
         /// </summary>
         public class DataBlockIterator : IEnumerable<ushort[]>
         {
@@ -403,6 +407,7 @@ namespace UPAN_WIN
                     ushort[] block1 = new ushort[blockSize1];
                     Array.Copy(_imageData, i, block1, 0, blockSize1);
                     yield return block1;
+                    yield break;
                 }
 
                 i = 0;
@@ -429,8 +434,8 @@ namespace UPAN_WIN
         }
 
         /// <summary>
-        /// Byte version: up to 1200 bytes per block. Data shorter than 1200 bytes is yielded twice,
-        /// first by the check before the loop and again by the loop.
+        /// Byte version: up to 1200 bytes per block. Data shorter than 1200 bytes is yielded once,
+        /// by the check before the loop.
         /// </summary>
         public class DataBlockIteratorByte : IEnumerable<byte[]>
         {
@@ -453,6 +458,7 @@ namespace UPAN_WIN
                     byte[] block1 = new byte[blockSize1];
                     Array.Copy(_imageData, i, block1, 0, blockSize1);
                     yield return block1;
+                    yield break;
                 }
 
                 i = 0;

@@ -72,6 +72,8 @@ namespace UPAN_WIN
         {
             this.parent_form = iParentForm;
             this.downloadSerialPort = iComPort;
+            this.com_port = iComPort.PortName;
+            this.data_speed = iComPort.BaudRate;
             this.isAccessibleSerial = true;
 
             this.ImageData = new ImageWriteData();
@@ -100,6 +102,7 @@ namespace UPAN_WIN
             {
                 this.downloadSerialPort.DataReceived -= this.dataRecievedHandler;
                 this.dataRecievedHandler = null;
+                this.downloadSerialPort.Close();
             }
             catch (Exception)
             {
@@ -181,8 +184,8 @@ namespace UPAN_WIN
             // have no such check.
             if (parent_form != null)
             {
-                // Integer division: 3000 bytes reports 2 blocks although 3 are sent.
-                int blockCounts = imageData.Length / 1200;
+                // Rounded up: 3000 bytes reports the 3 blocks that are sent.
+                int blockCounts = (imageData.Length + 1199) / 1200;
                 this.SendInfoMsg(1, blockCounts, imageData.Length);
             }
 
@@ -242,6 +245,7 @@ namespace UPAN_WIN
             {
 
                 int bytesToRead = this.downloadSerialPort.BytesToRead;
+                if (bytesToRead < 3) return; // the rest of the reply is still on its way
                 byte[] responseBuffer = new byte[bytesToRead];
 
                 this.downloadSerialPort.Read(responseBuffer, 0, bytesToRead);
@@ -348,7 +352,7 @@ namespace UPAN_WIN
 
             bool result = false;
 
-            byte[] tmp = StructToBytes(block);
+            byte[] tmp = UshortArrayToByteArray(block);
 
             using (SerialPort serial_port = new SerialPort(com_port, data_speed))
             {
@@ -411,6 +415,7 @@ namespace UPAN_WIN
                     byte[] block1 = new byte[blockSize1];
                     Array.Copy(_imageData, i, block1, 0, blockSize1);
                     yield return block1;
+                    yield break;
                 }
 
                 i = 0;

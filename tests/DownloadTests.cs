@@ -1,8 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using UPAN_WIN.Stubs;
 using Xunit;
 using static UPAN_WIN.Tests.Helpers;
 
@@ -35,6 +38,11 @@ namespace UPAN_WIN.Tests
                 versions.SelectedItem = "1.2.3";
                 Assert.True(start.Enabled);
             }
+
+            string empty = TempFolder(), previous = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = empty; // no ./bin: no versions, and the window opens
+            try { using (DownloadForm form = new DownloadForm()) Assert.Empty(Field<ComboBox>(form, "cmbVersionList").Items); }
+            finally { Environment.CurrentDirectory = previous; Directory.Delete(empty); }
         }
 
         [Fact]
@@ -69,9 +77,11 @@ namespace UPAN_WIN.Tests
                 byte[] module2 = folder.Write("UPAN_412_v3.4.5_module2.bin", 1300);
                 using (DownloadForm form = StartDownload())
                 {
+                    SerialPort port = Field<SerialPort>(Field<ImageDataSender3>(form, "wob3"), "downloadSerialPort");
                     Label progress = Field<Label>(form, "lbDownloadMessages");
                     Assert.True(Pump(() => progress.Text == "Data writing is complete successfully.", 30000));
                     Assert.Equal("Device restart required!", Field<Label>(form, "label2").Text);
+                    Assert.False(port.IsOpen);
 
                     Assert.Equal(module2, device.Written(0));
                     Assert.Equal(new BinareData().GetMainSettingsByteArray(), device.Written(0xE45000));
@@ -91,12 +101,13 @@ namespace UPAN_WIN.Tests
         public void StopDownloadSendsNoFurtherBlock()
         {
             using (ProgramFolder folder = new ProgramFolder())
-            using (Line device = new Line(Port, "3.4.5"))
             {
                 folder.Write("UPAN_412_v3.4.5_module1.bin", 100);
                 folder.Write("UPAN_412_v3.4.5_module2.bin", 6000);
-                using (DownloadForm form = StartDownload())
+                DownloadForm form;
+                using (Line device = new Line(Port, "3.4.5"))
                 {
+                    form = StartDownload();
                     Func<int> received = () => device.Commands.Where(line => line.StartsWith("data ")).Select(line => int.Parse(line.Substring(5))).LastOrDefault();
                     Assert.True(Pump(() => received() >= 1200));
 
@@ -111,6 +122,67 @@ namespace UPAN_WIN.Tests
                     Assert.Equal("Reboot device and try again.", Field<Label>(form, "label2").Text);
                     Assert.True(Field<Button>(form, "btStartDownload").Enabled);
                 }
+                using (form)
+                using (Line device = new Line(Port, "3.4.5")) // rebooted: Start again begins with the pictures
+                {
+                    using (new MessageBoxes("Yes")) Click(form, "btStartDownload_Click");
+                    Assert.True(Pump(() => Field<Label>(form, "lbDownloadMessages").Text == "Data writing is complete successfully.", 30000));
+                    Assert.Equal(new BinareData().GetMainSettingsByteArray(), device.Written(0xE45000));
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void BlocksAndRepliesAreTakenWhole()
+        {
+            Assert.Single(new ImageDataSender.DataBlockIterator(new ushort[100]));
+            Assert.Single(new ImageDataSender2.DataBlockIterator(new ushort[100]));
+            Assert.Single(new ImageDataSender2.DataBlockIteratorByte(new byte[180]));
+            Assert.Equal(new[] { 1200, 100 }, new ImageDataSender3.DataBlockIteratorByte(new byte[1300]).Select(block => block.Length));
+            Assert.Single(new ImageDataSender3.DataBlockIteratorByte(new byte[180]));
+
+            // A reply that arrives in two pieces is read once it is whole.
+            DataReceivedPump.Raise(); // patches SerialPort.Open before a port opens here
+            Process socat = Process.Start(new ProcessStartInfo("socat", "PTY,link=/dev/ttyUSB_A,raw,echo=0 PTY,link=/dev/ttyUSB_B,raw,echo=0") { UseShellExecute = false });
+            try
+            {
+                Assert.True(Pump(() => File.Exists("/dev/ttyUSB_A") && File.Exists("/dev/ttyUSB_B")));
+                using (SerialPort device = new SerialPort("/dev/ttyUSB_B", 115200))
+                using (DownloadForm form = new DownloadForm())
+                {
+                    device.Open();
+                    ImageDataSender3 sender = new ImageDataSender3("/dev/ttyUSB_A", 115200, form);
+                    sender.CreateDelegateChain();
+                    sender.InitSendingSeq2(Enumerable.Repeat((byte)7, 10).ToArray());
+                    Assert.True(Pump(() => device.BytesToRead == 21)); // R, E, the header and F
+                    device.DiscardInBuffer();
+                    device.Write("11");
+                    Pump(() => false, 300);
+                    device.Write("G");
+                    Assert.True(Pump(() => device.BytesToRead == 10));
+                    sender.DeleteDelegateChain();
+                }
+            }
+            finally
+            {
+                socat.Kill();
+                socat.WaitForExit();
+                File.Delete("/dev/ttyUSB_A");
+                File.Delete("/dev/ttyUSB_B");
+            }
+        }
+
+        [Fact]
+        public void OneOffBlocksReachThePort()
+        {
+            const string Sink = "/dev/ttyUSB_SINK";
+            using (Line board = new Line(Sink, display: true))
+            {
+                Assert.True(new ImageDataSender(Sink, 115200, null).SendDataBlock(new ushort[] { 0x3231 }));
+                Assert.True(new ImageDataSender2(Sink, 115200, null).SendDataBlock(new ushort[] { 0x3433 }));
+                Assert.True(new ImageDataSender3(new SerialPort(Sink, 115200), null).SendDataBlock(new ushort[] { 0x3635 }));
+                Assert.True(Pump(() => board.Text("display.txt") == "123456", 3000));
             }
         }
 
