@@ -11,6 +11,7 @@ namespace UPAN_WIN
             parent_form = iParent;
             // Offsets place this form relative to the parent window; SpecInit overrides them in
             // picture mode.
+            StartPosition = FormStartPosition.Manual;
             this.Left = parent_form.Left + 168;
             this.Top = parent_form.Top + 84;
             InitializeComponent();

@@ -37,7 +37,8 @@ public class BorderLabel : Label
 
             // Text is always drawn in LawnGreen at 9 pt, whatever ForeColor or Font size is set;
             // the font family alone is taken from Font.
-            TextRenderer.DrawText(e.Graphics, Text, new Font(this.Font.FontFamily, 9.0f), ClientRectangle, Color.LawnGreen, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            using (Font font = new Font(this.Font.FontFamily, 9.0f))
+                TextRenderer.DrawText(e.Graphics, Text, font, ClientRectangle, Color.LawnGreen, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
     }
 
     protected override void OnResize(EventArgs e)

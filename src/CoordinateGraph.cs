@@ -48,8 +48,8 @@ namespace UPAN_WIN
                 gwob.wPanel.Controls.SetChildIndex(gwob.LeftKN, 1);
                 gwob.wPanel.Controls.SetChildIndex(gwob.LeftLimit, 0);
                 //right Limits
-                gwob.wPanel.Controls.SetChildIndex(gwob.RightKN, 1);
-                gwob.wPanel.Controls.SetChildIndex(gwob.RightLimit, 0);
+                gwob.wPanel.Controls.SetChildIndex(gwob.RightKN, 0);
+                gwob.wPanel.Controls.SetChildIndex(gwob.RightLimit, 1);
             }
         }
 

@@ -231,14 +231,15 @@ namespace UPAN_WIN
 
         /// <summary>
         /// Runs on a serial-port worker thread, not the UI thread. A trimmed chunk of exactly three
-        /// characters whose third character is "H" ends the transfer; any other chunk is appended
-        /// to the buffer and acknowledged with command 0x31/0x32/0x31 to ask for the next piece.
+        /// characters whose third character is "H" ends the transfer; any other chunk, a
+        /// three-character piece of the settings too, is appended to the buffer and acknowledged
+        /// with command 0x31/0x32/0x31 to ask for the next piece.
         /// </summary>
         private void DataReceivedHandlerForCurrentStates(object sender, SerialDataReceivedEventArgs e)
         {
             spc_cnt++;
                 string data = portRXCurrentStates.ReadExisting();
-            if (data.Trim().Length == 3)
+            if (data.Trim().Length == 3 && data.Substring(2, 1) == "H")
             {
                 if(data.Substring(2, 1) == "H") {
                     string local_rec_str = rec_str.ToString();
@@ -432,11 +433,10 @@ namespace UPAN_WIN
 
         public void SendGetMainSettings()
         {
-            // The buffer is cleared even when the method returns early because the link is busy,
-            // which discards any partial reply collected so far.
-            rec_str = new StringBuilder();
-
+            // The buffer is cleared only when the link is free, so a read in progress keeps the
+            // reply collected so far.
             if (!isAccessibleSerial) return;  
+            rec_str = new StringBuilder();
             
 
             CmdData cmd = new CmdData();
@@ -633,8 +633,7 @@ namespace UPAN_WIN
         }
 
         /// <summary>
-        /// Unlike the settings decoder, this checks neither for null nor for field count. A reply
-        /// with fewer than 15 fields throws IndexOutOfRangeException.
+        /// Like the settings decoder, a reply with fewer than 15 fields leaves the states unchanged.
         /// </summary>
         private void DecodeCurrentStatesString(string iCurrentStates)
         {
@@ -645,6 +644,7 @@ namespace UPAN_WIN
             System.Threading.Thread.CurrentThread.CurrentCulture = customCulture;
             System.Threading.Thread.CurrentThread.CurrentUICulture = customCulture;
             string[] parts = iCurrentStates.Split('|');
+            if (parts.Length < 15) return;
             // Распаковываем значения
             byte.TryParse(parts[0], out byte_number);
             CurrentStatesValues.stub_zero = byte_number;

@@ -63,6 +63,8 @@ namespace UPAN_WIN
         public StartForm()
         {
             InitializeComponent();
+            // Numbers are shown, typed (the numpad's point) and read back with '.', as the decoders do.
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 
             this.blbStepsCount = new BorderLabel
             {
@@ -460,15 +462,15 @@ namespace UPAN_WIN
         }
 
         /// <summary>
-        /// The (int) casts drop fractions, so 12.7 shows as "12", and reading the controls back
-        /// later stores 12. Only GenCurrentSpeed is shown with its full value.
+        /// Values are shown in full, so 12.7 shows as "12.7" and reading the controls back later
+        /// stores 12.7.
         /// </summary>
         public void SetToControlFromSettingsGENERAL()
         {
-            lbStepsPerUnit.Text = ((int)MainWob.MainSettings.GenStepsPerUnit).ToString();
-            lbMaxSpeed.Text = ((int)MainWob.MainSettings.GenMaxSpeed).ToString();
-            lbAcceler.Text = ((int)MainWob.MainSettings.GenAcceler).ToString();
-            lbDeceler.Text = ((int)MainWob.MainSettings.GenDeceler).ToString();
+            lbStepsPerUnit.Text = MainWob.MainSettings.GenStepsPerUnit.ToString();
+            lbMaxSpeed.Text = MainWob.MainSettings.GenMaxSpeed.ToString();
+            lbAcceler.Text = MainWob.MainSettings.GenAcceler.ToString();
+            lbDeceler.Text = MainWob.MainSettings.GenDeceler.ToString();
 
             if (MainWob.MainSettings.GenInputSensors == (byte)1)
             {
@@ -517,15 +519,14 @@ namespace UPAN_WIN
         }
 
         /// <summary>
-        /// Only the steps-per-unit value is truncated here; the three editable calibration values
-        /// keep their fractions.
+        /// Every calibration value keeps its fraction.
         /// </summary>
         public void SetToControlFromSettingsCALIBRATE()
         {
             lbCalibrDistanceToMove.Text = MainWob.MainSettings.CalibrDistMove.ToString();
             lbCalibrSpeed.Text = MainWob.MainSettings.CalibrSpeed.ToString();
             lbDistanceMeasured.Text = MainWob.MainSettings.CalibrMeasDist.ToString();
-            lbCalibrStepOerUnit.Text = ((int)MainWob.MainSettings.CalibrStepsPerUnit).ToString();
+            lbCalibrStepOerUnit.Text = MainWob.MainSettings.CalibrStepsPerUnit.ToString();
         }
 
         /// <summary>
@@ -533,10 +534,10 @@ namespace UPAN_WIN
         /// </summary>
         public void SetToControlFromSettingsPARKING()
         {
-            lbHomingSpeedUp.Text = ((int)MainWob.MainSettings.ParkHomingSpeedUp).ToString();
-            lbHomingSpeedDown.Text = ((int)MainWob.MainSettings.ParkHomingSpeedDown).ToString();
-            lbBackOffUnits.Text = ((int)MainWob.MainSettings.ParkBackOffUnits).ToString();
-            lbSensorsCoordinate.Text = ((int)MainWob.MainSettings.ParkSensorCoordinate).ToString();
+            lbHomingSpeedUp.Text = MainWob.MainSettings.ParkHomingSpeedUp.ToString();
+            lbHomingSpeedDown.Text = MainWob.MainSettings.ParkHomingSpeedDown.ToString();
+            lbBackOffUnits.Text = MainWob.MainSettings.ParkBackOffUnits.ToString();
+            lbSensorsCoordinate.Text = MainWob.MainSettings.ParkSensorCoordinate.ToString();
 
             if (MainWob.MainSettings.ParkHomingDir == 1)
             {
@@ -885,13 +886,13 @@ namespace UPAN_WIN
 
         /// <summary>
         /// Tags on the toggle pictures hold a boxed byte, as set from the byte settings fields.
-        /// Unboxing any other boxed type here throws InvalidCastException. A null tag yields 0, and
-        /// any byte other than 1 flips to 1.
+        /// Unboxing any other boxed type here throws InvalidCastException. A null tag counts as 0
+        /// and, like any byte other than 1, flips to 1.
         /// </summary>
         private byte ToggleTagValue(object iTag)
         {
             byte result = 0;
-            if (iTag == null) return result;
+            if (iTag == null) return 1;
             if ((byte)iTag == 1)
             {
                 result = 0;
@@ -1406,7 +1407,8 @@ namespace UPAN_WIN
             }
 
             // преобразование данных в визуализацию и занесение в контролы основного экрана
-            this.lbSpeedZadano.Text = this.MainWob.CurrentStatesValues.current_speed_calc.ToString("F2");
+            // The target speed label shows the set-point, which is read back as the target.
+            this.lbSpeedZadano.Text = this.MainWob.MainSettings.GenCurrentSpeed.ToString("F2");
         }
 
         public void StartTtimermCloseRX()

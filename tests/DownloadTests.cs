@@ -1,11 +1,9 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using UPAN_WIN.Stubs;
 using Xunit;
 using static UPAN_WIN.Tests.Helpers;
 
@@ -143,33 +141,21 @@ namespace UPAN_WIN.Tests
             Assert.Single(new ImageDataSender3.DataBlockIteratorByte(new byte[180]));
 
             // A reply that arrives in two pieces is read once it is whole.
-            DataReceivedPump.Raise(); // patches SerialPort.Open before a port opens here
-            Process socat = Process.Start(new ProcessStartInfo("socat", "PTY,link=/dev/ttyUSB_A,raw,echo=0 PTY,link=/dev/ttyUSB_B,raw,echo=0") { UseShellExecute = false });
-            try
+            using (new LinkedPorts())
+            using (SerialPort device = new SerialPort(LinkedPorts.DeviceSide, 115200))
+            using (DownloadForm form = new DownloadForm())
             {
-                Assert.True(Pump(() => File.Exists("/dev/ttyUSB_A") && File.Exists("/dev/ttyUSB_B")));
-                using (SerialPort device = new SerialPort("/dev/ttyUSB_B", 115200))
-                using (DownloadForm form = new DownloadForm())
-                {
-                    device.Open();
-                    ImageDataSender3 sender = new ImageDataSender3("/dev/ttyUSB_A", 115200, form);
-                    sender.CreateDelegateChain();
-                    sender.InitSendingSeq2(Enumerable.Repeat((byte)7, 10).ToArray());
-                    Assert.True(Pump(() => device.BytesToRead == 21)); // R, E, the header and F
-                    device.DiscardInBuffer();
-                    device.Write("11");
-                    Pump(() => false, 300);
-                    device.Write("G");
-                    Assert.True(Pump(() => device.BytesToRead == 10));
-                    sender.DeleteDelegateChain();
-                }
-            }
-            finally
-            {
-                socat.Kill();
-                socat.WaitForExit();
-                File.Delete("/dev/ttyUSB_A");
-                File.Delete("/dev/ttyUSB_B");
+                device.Open();
+                ImageDataSender3 sender = new ImageDataSender3(LinkedPorts.ProgramSide, 115200, form);
+                sender.CreateDelegateChain();
+                sender.InitSendingSeq2(Enumerable.Repeat((byte)7, 10).ToArray());
+                Assert.True(Pump(() => device.BytesToRead == 21)); // R, E, the header and F
+                device.DiscardInBuffer();
+                device.Write("11");
+                Pump(() => false, 300);
+                device.Write("G");
+                Assert.True(Pump(() => device.BytesToRead == 10));
+                sender.DeleteDelegateChain();
             }
         }
 

@@ -138,6 +138,29 @@ namespace UPAN_WIN.Tests
         }
     }
 
+    // Two pseudo-terminals joined by socat, at /dev/ttyUSB_A and /dev/ttyUSB_B: the test plays the
+    // device at B, so that it can answer as the stand-in does not.
+    sealed class LinkedPorts : IDisposable
+    {
+        public const string ProgramSide = "/dev/ttyUSB_A", DeviceSide = "/dev/ttyUSB_B";
+        private readonly Process socat;
+
+        public LinkedPorts()
+        {
+            DataReceivedPump.Raise(); // patches SerialPort.Open before a port opens here
+            socat = Process.Start(new ProcessStartInfo("socat", $"PTY,link={ProgramSide},raw,echo=0 PTY,link={DeviceSide},raw,echo=0") { UseShellExecute = false });
+            Assert.True(Helpers.Pump(() => File.Exists(ProgramSide) && File.Exists(DeviceSide)));
+        }
+
+        public void Dispose()
+        {
+            socat.Kill();
+            socat.WaitForExit();
+            File.Delete(ProgramSide);
+            File.Delete(DeviceSide);
+        }
+    }
+
     // Answers every message box shown while it lives with the given button, keeping their texts.
     sealed class MessageBoxes : IDisposable
     {

@@ -1,7 +1,9 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static UPAN_WIN.Tests.Helpers;
@@ -23,7 +25,7 @@ namespace UPAN_WIN.Tests
             MainSettingsDST settings = new MainSettingsDST
             {
                 GenUnitsType = 1, GenInputSensors = 1, GenRulerInvers = 1, GenStepsPerUnit = 50, GenMaxSpeed = 8900,
-                GenCurrentSpeed = 100, GenAcceler = 30000, GenDeceler = 25000, ParkHomingDir = 1, ParkSensorCoordinate = 15,
+                GenCurrentSpeed = 100, GenAcceler = 30000, GenDeceler = 25000.5f, ParkHomingDir = 1, ParkSensorCoordinate = 15,
                 ParkHomingSpeedUp = 500, ParkHomingSpeedDown = 200, ParkBackOffUnits = 10, CalibrDistMove = 200.5f,
                 CalibrSpeed = 300, CalibrMeasDist = 199.5f, CalibrStepsPerUnit = 51
             };
@@ -56,7 +58,7 @@ namespace UPAN_WIN.Tests
             using (StartForm form = Panel())
             {
                 TabControl tabs = Field<TabControl>(form, "tabControl1");
-                Assert.Equal(new[] { "50", "8900", "30000", "25000", "100" }, new[] { "lbStepsPerUnit", "lbMaxSpeed", "lbAcceler", "lbDeceler", "lbSpeedZadano" }.Select(label => Field<Label>(form, label).Text));
+                Assert.Equal(new[] { "50", "8900", "30000", "25000.5", "100" }, new[] { "lbStepsPerUnit", "lbMaxSpeed", "lbAcceler", "lbDeceler", "lbSpeedZadano" }.Select(label => Field<Label>(form, label).Text));
                 Assert.Equal(new[] { "500", "200", "10", "15" }, new[] { "lbHomingSpeedUp", "lbHomingSpeedDown", "lbBackOffUnits", "lbSensorsCoordinate" }.Select(label => Field<Label>(form, label).Text));
                 Assert.Equal(new[] { "200.5", "300", "199.5", "51" }, new[] { "lbCalibrDistanceToMove", "lbCalibrSpeed", "lbDistanceMeasured", "lbCalibrStepOerUnit" }.Select(label => Field<Label>(form, label).Text));
 
@@ -87,6 +89,21 @@ namespace UPAN_WIN.Tests
                 Assert.True(Pump(() => form.MainWob.isAccessibleSerial && device.Commands.Count(code => code == "B") == 2));
                 Press(form, "clickPicGeneral", "clickPicGeneral_MouseUp");
                 Assert.Equal(new[] { true, false, true, true }, new[] { "picInputSensorsGreen", "picMotorInversGreen", "picRulerInversGreen", "picToggleLeft" }.Select(picture => Field<PictureBox>(form, picture).Visible));
+            }
+
+            // a piece of three characters is acknowledged like any other, and the end mark ends the read
+            using (new LinkedPorts())
+            using (SerialPort device = new SerialPort(LinkedPorts.DeviceSide, 115200))
+            {
+                device.Open();
+                SettingsCommunication link = new SettingsCommunication(LinkedPorts.ProgramSide, 115200);
+                link.SendGetMainSettings();
+                Assert.True(Pump(() => device.BytesToRead == 3)); // 'B'
+                device.DiscardInBuffer();
+                device.Write("0|0");
+                Assert.True(Pump(() => device.BytesToRead == 3)); // '1','2','1'
+                device.Write("11H");
+                Assert.True(Pump(() => link.isAccessibleSerial));
             }
         }
 
@@ -127,6 +144,7 @@ namespace UPAN_WIN.Tests
         [Fact]
         public void PanelWithoutItsPortShowsNotConnectedAndLogsFailedSends()
         {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU"); // the system's, with a decimal comma
             using (Line other = new Line("/dev/ttyUSB_OTHER", display: true))
             using (StartForm form = new StartForm())
             using (MessageBoxes boxes = new MessageBoxes())
@@ -141,10 +159,22 @@ namespace UPAN_WIN.Tests
                 Assert.False(Field<PictureBox>(form, "picSpeedDir").Visible);
                 Assert.Equal("", other.Text("display.txt"));
 
+                // a value typed with the numpad's point is read back as typed
+                Press(form, "clickPicSettings", "clickPicSettings_MouseUp");
+                Press(form, "clickPicGeneral", "clickPicGeneral_MouseUp");
+                Click(form, "lbMaxSpeed_MouseUp", Field<Label>(form, "lbMaxSpeed"));
+                foreach (string name in new[] { "AC", "Num1", "Num2", "NumPoint", "Num7", "NumOK" }) Press(form, "clickPic" + name, "clickPic" + name + "_MouseUp");
+                Press(form, "clickPicSettingsBack", "clickPicSettingsBack_MouseUp");
+                Assert.Equal(12.7f, form.MainWob.MainSettings.GenMaxSpeed);
+
                 SettingsCommunication link = new SettingsCommunication("/dev/ttyUSB_GONE", 115200);
                 link.SendRunCommand();
                 link.Send20Zero();
                 Assert.Equal(6, link.ErrLog.Count);
+
+                // a states reply cut short by the read window leaves the states as they were
+                typeof(SettingsCommunication).GetMethod("DecodeCurrentStatesString", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { "0|2|12.5" });
+                Assert.Equal(0f, link.CurrentStatesValues.steps_counter);
             }
         }
 
@@ -165,6 +195,15 @@ namespace UPAN_WIN.Tests
                 Assert.Equal(100, Field<int[]>(form, "speedValues")[59]);
                 Assert.Equal((int)((int)coordinate * Field<Panel>(form, "panel3").Width / 2000.0), Field<PictureBox>(form, "picCoordinate").Left);
                 Assert.Equal("100.00", Field<Label>(form, "lbSpeedZadano").Text);
+
+                // moving right onto the sensor, still accelerating: the target stays, the sensor marker is in front
+                form.MainWob.CurrentStatesValues.current_direction = 1;
+                form.MainWob.CurrentStatesValues.current_kn_state = 1;
+                form.MainWob.CurrentStatesValues.current_speed_calc = 37;
+                form.RefreshVisualData();
+                Assert.Equal("100.00", Field<Label>(form, "lbSpeedZadano").Text);
+                Control.ControlCollection strip = Field<Panel>(form, "panel3").Controls;
+                Assert.True(strip.GetChildIndex(Field<Control>(form, "picKNRightRed")) < strip.GetChildIndex(Field<Control>(form, "picLimitRight")));
             }
         }
 
@@ -196,6 +235,7 @@ namespace UPAN_WIN.Tests
                 Assert.Equal("12.7", maxSpeed.Text);
                 Press(form, "clickPicSettingsBack", "clickPicSettingsBack_MouseUp");
                 Assert.True(Pump(() => Fields(device, "settings.txt").ElementAtOrDefault(7) == "12.7", 3000));
+                Assert.Equal("25000.5", Fields(device, "settings.txt")[10]); // the fraction of a value not edited stays
 
                 // the target speed on the speed screen is sent on OK
                 Press(form, "clickPicSpeedBack", "clickPicSpeedBack_MouseUp");
