@@ -208,7 +208,7 @@ namespace UPAN_WIN
         {
             // A new SettingsCommunication is made on every check at 115200 baud. Its answer comes
             // back through ReadAnswear, and an empty answer means the device did not respond.
-            MainWob = new SettingsCommunication(cmbComPortList.Text.Trim(), 115200);
+            MainWob = new SettingsCommunication(cmbComPortList.Text.Trim(), Program.StmComPortSpeed);
 
             MainWob.onAnswearRecieved = new ActionWithStringInput(ReadAnswear);
 
@@ -322,7 +322,7 @@ namespace UPAN_WIN
                 // The senders of a stopped download let go of the port first.
                 if (wob != null) wob.DeleteDelegateChain();
                 if (wob3 != null) wob3.DeleteDelegateChain();
-                wob3 = new ImageDataSender3(Program.StmComPort, 115200, this);
+                wob3 = new ImageDataSender3(Program.StmComPort, Program.StmComPortSpeed, this);
                 wob3.CreateDelegateChain();
                 // binData is rebuilt on every start so that arrays from an earlier run or version
                 // are not sent again.
@@ -337,7 +337,7 @@ namespace UPAN_WIN
                 if (!ret)
                 {
                     is_V3 = false;
-                    wob = new ImageDataSender2(Program.StmComPort, 115200, this);
+                    wob = new ImageDataSender2(Program.StmComPort, Program.StmComPortSpeed, this);
                     wob.CreateDelegateChain();
 
                     send_img.CreateTotalImageList();
@@ -519,7 +519,7 @@ namespace UPAN_WIN
 
         private void button1_Click(object sender, EventArgs e)
         {
-            ImageDataSender3 wob3 = new ImageDataSender3(Program.StmComPort, 115200, this);
+            ImageDataSender3 wob3 = new ImageDataSender3(Program.StmComPort, Program.StmComPortSpeed, this);
             BinareData bd = new BinareData();
             bd.PrepareBinareData(Program.GetModule1Name(""), false);
             wob3.InitSendingSeq2(bd.VersAndHashArray, 0xE46000);

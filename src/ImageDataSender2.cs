@@ -165,7 +165,7 @@ namespace UPAN_WIN
             {
                 // Rounded up, so a partial last block counts. For example, 1500 elements gives
                 // 3000 bytes, 3 reported blocks.
-                int blockCounts = (imageData.Length * 2 + 1199) / 1200;
+                int blockCounts = (imageData.Length * 2 + BlockSize - 1) / BlockSize;
                 this.onRefreshVisualData(1, blockCounts, imageData.Length * 2);
             }
 

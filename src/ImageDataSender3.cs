@@ -185,7 +185,7 @@ namespace UPAN_WIN
             if (parent_form != null)
             {
                 // Rounded up: 3000 bytes reports the 3 blocks that are sent.
-                int blockCounts = (imageData.Length + 1199) / 1200;
+                int blockCounts = (imageData.Length + BlockSize - 1) / BlockSize;
                 this.SendInfoMsg(1, blockCounts, imageData.Length);
             }
 

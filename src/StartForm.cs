@@ -126,7 +126,7 @@ namespace UPAN_WIN
             current_screen = Screens.main;
 
             // создаем экземпляр связи
-            MainWob = new SettingsCommunication(Program.StmComPort, 115200);
+            MainWob = new SettingsCommunication(Program.StmComPort, Program.StmComPortSpeed);
             // The callbacks are wired before the first SendGetMainSettings, so a reply arriving at
             // any point after that already has a place to go.
             MainWob.onRefreshVisualData = this.RefreshVisualData; // получение актуальных данных с контроллера
@@ -1492,7 +1492,7 @@ namespace UPAN_WIN
         {
             // Uses its own serial wrapper on the same port at 115200 and passes this form so the
             // sender can report progress back to it.
-            ImageDataSender wob = new ImageDataSender(Program.StmComPort, 115200, this);
+            ImageDataSender wob = new ImageDataSender(Program.StmComPort, Program.StmComPortSpeed, this);
             ImageArrayCollector bob = new ImageArrayCollector();
             bob.CreateTotalImageList();
             wob.InitSendingSeq2(bob.image_list);
