@@ -6,7 +6,7 @@ namespace UPAN_WIN
 {
     public class Form1 : Form
     {
-        private SerialCOM commmand_sender;
+        private SerialCOM command_sender;
         // ---------------------------------
         // Объявление элементов интерфейса
         // ---------------------------------
@@ -118,14 +118,14 @@ namespace UPAN_WIN
 
             // The sender keeps this form to report through AddMessage, so it is created only after
             // InitializeComponent has built rtbLogger.
-            commmand_sender = new SerialCOM(this);
+            command_sender = new SerialCOM(this);
         }
 
         private void btSend_Click(Object sender, EventArgs e)
         {
             // Surrounding spaces are trimmed because they are not in the code table and would
             // otherwise go out as zero bytes.
-            commmand_sender.SendCommand(tbCommand.Text.Trim());
+            command_sender.SendCommand(tbCommand.Text.Trim());
         }
 
         /*

@@ -221,7 +221,7 @@ namespace UPAN_WIN
             return isGood;
         }
 
-        public bool StopReciveveCurrentStruct()
+        public bool StopRecieveCurrentStruct()
         {
             bool isGood = true;
             if (portRXCurrentStates.IsOpen) { portRXCurrentStates.Close(); }

@@ -79,7 +79,7 @@ namespace UPAN_WIN
             this.clickPicParkToggle = new System.Windows.Forms.PictureBox();
             this.clickPicParkBack = new System.Windows.Forms.PictureBox();
             this.tbpCalibrate = new System.Windows.Forms.TabPage();
-            this.lbCalibrStepOerUnit = new System.Windows.Forms.Label();
+            this.lbCalibrStepPerUnit = new System.Windows.Forms.Label();
             this.picCalibrCalibrGray = new System.Windows.Forms.PictureBox();
             this.clickPicCalibrCalibr = new System.Windows.Forms.PictureBox();
             this.picCalibrSaveGreen = new System.Windows.Forms.PictureBox();
@@ -906,7 +906,7 @@ namespace UPAN_WIN
             // 
             this.tbpCalibrate.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("tbpCalibrate.BackgroundImage")));
             this.tbpCalibrate.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.tbpCalibrate.Controls.Add(this.lbCalibrStepOerUnit);
+            this.tbpCalibrate.Controls.Add(this.lbCalibrStepPerUnit);
             this.tbpCalibrate.Controls.Add(this.picCalibrCalibrGray);
             this.tbpCalibrate.Controls.Add(this.clickPicCalibrCalibr);
             this.tbpCalibrate.Controls.Add(this.picCalibrSaveGreen);
@@ -923,17 +923,17 @@ namespace UPAN_WIN
             this.tbpCalibrate.Text = "Calibrate";
             this.tbpCalibrate.UseVisualStyleBackColor = true;
             // 
-            // lbCalibrStepOerUnit
+            // lbCalibrStepPerUnit
             // 
-            this.lbCalibrStepOerUnit.BackColor = System.Drawing.Color.Transparent;
-            this.lbCalibrStepOerUnit.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.lbCalibrStepOerUnit.ForeColor = System.Drawing.Color.Black;
-            this.lbCalibrStepOerUnit.Location = new System.Drawing.Point(188, 141);
-            this.lbCalibrStepOerUnit.Name = "lbCalibrStepOerUnit";
-            this.lbCalibrStepOerUnit.Size = new System.Drawing.Size(111, 24);
-            this.lbCalibrStepOerUnit.TabIndex = 15;
-            this.lbCalibrStepOerUnit.Text = "50.00";
-            this.lbCalibrStepOerUnit.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lbCalibrStepPerUnit.BackColor = System.Drawing.Color.Transparent;
+            this.lbCalibrStepPerUnit.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lbCalibrStepPerUnit.ForeColor = System.Drawing.Color.Black;
+            this.lbCalibrStepPerUnit.Location = new System.Drawing.Point(188, 141);
+            this.lbCalibrStepPerUnit.Name = "lbCalibrStepPerUnit";
+            this.lbCalibrStepPerUnit.Size = new System.Drawing.Size(111, 24);
+            this.lbCalibrStepPerUnit.TabIndex = 15;
+            this.lbCalibrStepPerUnit.Text = "50.00";
+            this.lbCalibrStepPerUnit.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // picCalibrCalibrGray
             // 
@@ -1586,7 +1586,7 @@ namespace UPAN_WIN
         private System.Windows.Forms.PictureBox clickPicCalibrSave;
         private System.Windows.Forms.PictureBox clickPicCalibrCalibr;
         private System.Windows.Forms.PictureBox picCalibrCalibrGray;
-        private System.Windows.Forms.Label lbCalibrStepOerUnit;
+        private System.Windows.Forms.Label lbCalibrStepPerUnit;
         private System.Windows.Forms.PictureBox clickPicRouterDril;
         private System.Windows.Forms.TabPage tbpDebug;
         private System.Windows.Forms.Button button1;

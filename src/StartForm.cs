@@ -348,7 +348,6 @@ namespace UPAN_WIN
         public void ReadFromControlToSettingsCALIBRATE()
         {
             float fTempValue = 0.0f;
-            int iTempValue = 0;
 
             if (this.lbDistanceMeasured.Text != "")
             {
@@ -368,9 +367,9 @@ namespace UPAN_WIN
                 MainWob.MainSettings.CalibrDistMove = fTempValue;
             }
 
-            if (this.lbCalibrStepOerUnit.Text != "")
+            if (this.lbCalibrStepPerUnit.Text != "")
             {
-                float.TryParse(this.lbCalibrStepOerUnit.Text, out fTempValue);
+                float.TryParse(this.lbCalibrStepPerUnit.Text, out fTempValue);
                 MainWob.MainSettings.CalibrStepsPerUnit = fTempValue;
             }
         }
@@ -382,7 +381,6 @@ namespace UPAN_WIN
         public void ReadFromControlToSettingsPARKING()
         {
             float fTempValue = 0.0f;
-            int iTempValue = 0;
 
             if (this.lbHomingSpeedUp.Text != "")
             {
@@ -420,7 +418,6 @@ namespace UPAN_WIN
         public void ReadFromControlToSettingsGENERAL()
         {
             float fTempValue = 0.0f;
-            int iTempValue = 0;
 
             if (this.lbStepsPerUnit.Text != "")
             {
@@ -472,7 +469,7 @@ namespace UPAN_WIN
             lbAcceler.Text = MainWob.MainSettings.GenAcceler.ToString();
             lbDeceler.Text = MainWob.MainSettings.GenDeceler.ToString();
 
-            if (MainWob.MainSettings.GenInputSensors == (byte)1)
+            if (MainWob.MainSettings.GenInputSensors == 1)
             {
                 picInputSensorsGreen.Visible = true;
             }
@@ -485,7 +482,7 @@ namespace UPAN_WIN
             // click.
             clickPicInputSensors.Tag = MainWob.MainSettings.GenInputSensors;
 
-            if (MainWob.MainSettings.GenMotorInvers == (byte)1)
+            if (MainWob.MainSettings.GenMotorInvers == 1)
             {
                 picMotorInversGreen.Visible = true;
             }
@@ -495,7 +492,7 @@ namespace UPAN_WIN
             }
             clickPicMotorInvers.Tag = MainWob.MainSettings.GenMotorInvers;
 
-            if (MainWob.MainSettings.GenRulerInvers == (byte)1)
+            if (MainWob.MainSettings.GenRulerInvers == 1)
             {
                 picRulerInversGreen.Visible = true;
             }
@@ -505,7 +502,7 @@ namespace UPAN_WIN
             }
             clickPicRulerInvers.Tag = MainWob.MainSettings.GenRulerInvers;
 
-            if (MainWob.MainSettings.GenUnitsType == (byte)1)
+            if (MainWob.MainSettings.GenUnitsType == 1)
             {
                 picToggleLeft.Visible = true;
             }
@@ -526,7 +523,7 @@ namespace UPAN_WIN
             lbCalibrDistanceToMove.Text = MainWob.MainSettings.CalibrDistMove.ToString();
             lbCalibrSpeed.Text = MainWob.MainSettings.CalibrSpeed.ToString();
             lbDistanceMeasured.Text = MainWob.MainSettings.CalibrMeasDist.ToString();
-            lbCalibrStepOerUnit.Text = MainWob.MainSettings.CalibrStepsPerUnit.ToString();
+            lbCalibrStepPerUnit.Text = MainWob.MainSettings.CalibrStepsPerUnit.ToString();
         }
 
         /// <summary>
@@ -1375,7 +1372,7 @@ namespace UPAN_WIN
         public void RefreshVisualData()
         {
             // реализация обновления экрана актуальными данными
-            this.blbCoordinate.Text = this.MainWob.CurrentStatesValues.current_coordinate.ToString("F2"); ;
+            this.blbCoordinate.Text = this.MainWob.CurrentStatesValues.current_coordinate.ToString("F2");
             this.blbCurrentSpeed.Text = this.MainWob.CurrentStatesValues.current_speed_calc.ToString("F2");
             this.blbFrequency.Text = this.MainWob.CurrentStatesValues.current_frequency.ToString("F2");
             this.blbStepsCount.Text = this.MainWob.CurrentStatesValues.steps_counter.ToString("F2");
@@ -1411,7 +1408,7 @@ namespace UPAN_WIN
             this.lbSpeedZadano.Text = this.MainWob.MainSettings.GenCurrentSpeed.ToString("F2");
         }
 
-        public void StartTtimermCloseRX()
+        public void StartTimerCloseRX()
         {
             tmClosRXCurrent.Enabled = true;
             tmClosRXCurrent.Start();

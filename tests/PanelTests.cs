@@ -60,7 +60,7 @@ namespace UPAN_WIN.Tests
                 TabControl tabs = Field<TabControl>(form, "tabControl1");
                 Assert.Equal(new[] { "50", "8900", "30000", "25000.5", "100" }, new[] { "lbStepsPerUnit", "lbMaxSpeed", "lbAcceler", "lbDeceler", "lbSpeedZadano" }.Select(label => Field<Label>(form, label).Text));
                 Assert.Equal(new[] { "500", "200", "10", "15" }, new[] { "lbHomingSpeedUp", "lbHomingSpeedDown", "lbBackOffUnits", "lbSensorsCoordinate" }.Select(label => Field<Label>(form, label).Text));
-                Assert.Equal(new[] { "200.5", "300", "199.5", "51" }, new[] { "lbCalibrDistanceToMove", "lbCalibrSpeed", "lbDistanceMeasured", "lbCalibrStepOerUnit" }.Select(label => Field<Label>(form, label).Text));
+                Assert.Equal(new[] { "200.5", "300", "199.5", "51" }, new[] { "lbCalibrDistanceToMove", "lbCalibrSpeed", "lbDistanceMeasured", "lbCalibrStepPerUnit" }.Select(label => Field<Label>(form, label).Text));
 
                 (string control, string handler, string page)[] presses =
                 {
