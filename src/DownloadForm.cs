@@ -12,7 +12,7 @@ using System.Text.RegularExpressions;
 namespace UPAN_WIN
 {
     /// <summary>
-    /// Summary description for Form1.
+    /// Summary description for DownloadForm.
     /// </summary>
     public class DownloadForm : System.Windows.Forms.Form
     {
@@ -328,7 +328,7 @@ namespace UPAN_WIN
                 // are not sent again.
                 binData = new BinareData();
                 // Create binary version
-                // 3. előkészítjük a bin fájlokat elküldésre
+                // előkészítjük a bin fájlokat elküldésre
                 binData.PrepareBinareData(Program.GetModule1Name(""), false);
                 bool ret = binData.PreparePicsBinareData(Program.GetModule2Name());
                 // When PreparePicsBinareData fails, the images fall back to the ImageDataSender2

@@ -118,7 +118,7 @@ namespace UPAN_WIN
             this.portRXCurrentStates = new SerialPort(com_port, data_speed);
             // The handler is attached before Open so that the first acknowledgement after 'F' is
             // not missed.
-            this.portRXCurrentStates.DataReceived += new SerialDataReceivedEventHandler(DataReceivedHandlerForCurrentStates);
+            this.portRXCurrentStates.DataReceived += new SerialDataReceivedEventHandler(DataReceivedHandlerForImageData);
             this.portRXCurrentStates.Open();
 
             Thread.Sleep(100);
@@ -148,7 +148,7 @@ namespace UPAN_WIN
         /// whatever arrived is the reply code: 'G' asks for the next block and 'H' means the write
         /// is finished.
         /// </summary>
-        private void DataReceivedHandlerForCurrentStates(object sender, SerialDataReceivedEventArgs e)
+        private void DataReceivedHandlerForImageData(object sender, SerialDataReceivedEventArgs e)
         {
 
             if (TransmitMode == 0)
@@ -191,7 +191,7 @@ namespace UPAN_WIN
                     // Removing the handler with a new delegate instance still works, because
                     // delegate removal matches on the target object and method, not on the
                     // instance.
-                    this.portRXCurrentStates.DataReceived -= new SerialDataReceivedEventHandler(DataReceivedHandlerForCurrentStates);
+                    this.portRXCurrentStates.DataReceived -= new SerialDataReceivedEventHandler(DataReceivedHandlerForImageData);
                     this.portRXCurrentStates.Close();
 
                     this.isAccessibleSerial = true;

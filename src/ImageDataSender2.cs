@@ -100,7 +100,7 @@ namespace UPAN_WIN
             {
                 // Uses += on the field, so a second call adds the handler again and each reply is
                 // then handled twice.
-                this.dataRecievedHandler += new SerialDataReceivedEventHandler(DataReceivedHandlerForCurrentStates);
+                this.dataRecievedHandler += new SerialDataReceivedEventHandler(DataReceivedHandlerForImageData);
                 this.downloadSerialPort.DataReceived += this.dataRecievedHandler;
                 this.downloadSerialPort.Open();
             }
@@ -220,7 +220,7 @@ namespace UPAN_WIN
 
         }
 
-        private void DataReceivedHandlerForCurrentStates(object sender, SerialDataReceivedEventArgs e)
+        private void DataReceivedHandlerForImageData(object sender, SerialDataReceivedEventArgs e)
         {
 
             if (TransmitMode == 0)

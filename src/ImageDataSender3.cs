@@ -86,7 +86,7 @@ namespace UPAN_WIN
         {
             try
             {
-                this.dataRecievedHandler += new SerialDataReceivedEventHandler(DataReceivedHandlerForCurrentStates);
+                this.dataRecievedHandler += new SerialDataReceivedEventHandler(DataReceivedHandlerForImageData);
                 this.downloadSerialPort.DataReceived += this.dataRecievedHandler;
                 this.downloadSerialPort.Open();
             }
@@ -238,7 +238,7 @@ namespace UPAN_WIN
             this.downloadSerialPort.Write(bytesCmd1, 0, bytesCmd1.Length);
         }
 
-        private void DataReceivedHandlerForCurrentStates(object sender, SerialDataReceivedEventArgs e)
+        private void DataReceivedHandlerForImageData(object sender, SerialDataReceivedEventArgs e)
         {
 
             if (TransmitMode == 0)

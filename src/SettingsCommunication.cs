@@ -235,7 +235,7 @@ namespace UPAN_WIN
         /// three-character piece of the settings too, is appended to the buffer and acknowledged
         /// with command 0x31/0x32/0x31 to ask for the next piece.
         /// </summary>
-        private void DataReceivedHandlerForCurrentStates(object sender, SerialDataReceivedEventArgs e)
+        private void DataReceivedHandlerForMainSettings(object sender, SerialDataReceivedEventArgs e)
         {
             spc_cnt++;
                 string data = portRXCurrentStates.ReadExisting();
@@ -246,7 +246,7 @@ namespace UPAN_WIN
                     // Closes the port and unhooks the handler before decoding, so a late event
                     // cannot append to a string that has already been handed off.
                     portRXCurrentStates.Close();
-                    portRXCurrentStates.DataReceived -= DataReceivedHandlerForCurrentStates;
+                    portRXCurrentStates.DataReceived -= DataReceivedHandlerForMainSettings;
                     isAccessibleSerial = true;
                     DecodeMainSettingsString(local_rec_str);
                     if(RefreshSettingsInControl != null) RefreshSettingsInControl();
@@ -451,7 +451,7 @@ namespace UPAN_WIN
             portRXCurrentStates.Open();
             // The handler is attached after Open and before the request is written, so the first
             // reply chunk is not missed.
-            portRXCurrentStates.DataReceived += new SerialDataReceivedEventHandler(DataReceivedHandlerForCurrentStates);
+            portRXCurrentStates.DataReceived += new SerialDataReceivedEventHandler(DataReceivedHandlerForMainSettings);
                 System.Threading.Thread.Sleep(100);
             isAccessibleSerial = false;
             portRXCurrentStates.Write(data_blob, 0, data_blob.Length);
@@ -622,7 +622,7 @@ namespace UPAN_WIN
             byte[] data_blob = StructToBytes(cmd);
 
             portRXCurrentStates = new SerialPort(com_port, data_speed);
-            portRXCurrentStates.DataReceived += new SerialDataReceivedEventHandler(DataReceivedHandlerForCurrentStates);
+            portRXCurrentStates.DataReceived += new SerialDataReceivedEventHandler(DataReceivedHandlerForMainSettings);
             portRXCurrentStates.Open();
                 System.Threading.Thread.Sleep(100);
             isAccessibleSerial = false;
